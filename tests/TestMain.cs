@@ -15,7 +15,9 @@ namespace BillingRegister.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
 
             string[] runnerArgs = { typeof(TestMain).Assembly.Location, "-nologo", "-domain:None", "-nothread", "-noresult" };
-            return NUnit.ConsoleRunner.Runner.Main(runnerArgs.Concat(args).ToArray());
+            int failures = NUnit.ConsoleRunner.Runner.Main(runnerArgs.Concat(args).ToArray());
+            Directory.Delete(registry, true);
+            return failures;
         }
     }
 }
