@@ -93,6 +93,7 @@ namespace BillingRegister.Tests
             frmCheckPrerequisites form = Open();
             Assert.IsTrue(Try.Shows(form, "pnlPreRequisiteOffice16U"));
 
+            // Re-Check after the fix passes.
             Try.Key("SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\{KB-wow}", "DisplayName", "Update for Microsoft Office 2016 (KB3191944) 32-Bit Edition");
             Try.Click(form, "btnRefresh_Click");
             Assert.IsTrue(StaticVariables.boolFrmCheckPrerequisites);
@@ -123,19 +124,6 @@ namespace BillingRegister.Tests
             Try.WinRAR();
             Open();
             Assert.AreEqual(passes, StaticVariables.boolFrmCheckPrerequisites);
-        }
-
-        [Test]
-        public void ReCheckAfterAFixPasses()
-        {
-            Try.Access("16.0", NewBuild);
-            frmCheckPrerequisites form = Open();
-            Assert.IsFalse(StaticVariables.boolFrmCheckPrerequisites);
-
-            Try.WinRAR();
-            Try.Click(form, "btnRefresh_Click");
-            Assert.IsTrue(StaticVariables.boolFrmCheckPrerequisites);
-            Assert.IsTrue(form.IsDisposed);
         }
 
         [Test]
