@@ -191,7 +191,7 @@ namespace BillingRegister
                 string strDownloadLink = null;
 
                 WebClient wc = new WebClient();
-                Stream stream = wc.OpenRead("http://product-downloads.example/LIC/CurrentVersion.php?fname=getAppZipFilePath_FastDrive");
+                Stream stream = wc.OpenRead("https://product-downloads.example/LIC/CurrentVersion.php?fname=getAppZipFilePath_FastDrive");
                 StreamReader sr = new StreamReader(stream);
 
                 string strResult = sr.ReadLine();
@@ -252,7 +252,7 @@ namespace BillingRegister
             try
             {
                 WebClient wc = new WebClient();
-                Stream stream = wc.OpenRead("http://product-downloads.example/LIC/CurrentVersion.php?fname=getDBZipFilePath_FastDrive");
+                Stream stream = wc.OpenRead("https://product-downloads.example/LIC/CurrentVersion.php?fname=getDBZipFilePath_FastDrive");
                 StreamReader sr = new StreamReader(stream);
 
                 string strResult = sr.ReadLine();

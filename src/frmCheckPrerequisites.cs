@@ -288,6 +288,7 @@ namespace BillingRegister
             try
             {
                 accessBitVersion = string.Empty;
+                IsInstalledOfficeIsClickToRun = false;
                 // The installed Access version decides the result. The Office version is read only
                 // when no Access is found, and only to pick which download and text to offer.
                 // Every path without Access returns false.
@@ -314,7 +315,7 @@ namespace BillingRegister
                         btnDownloadMSAccess.Visible = true;
                         return false;
                     }
-                    else if (Convert.ToDouble(OfficeVersion) < 16)
+                    else if (Convert.ToDouble(OfficeVersion, System.Globalization.CultureInfo.InvariantCulture) < 16)
                     {
                         // The Click-to-Run registry key decides between offering the Click-to-Run
                         // runtime and the Windows Installer 2016 runtime, matching the install
@@ -383,7 +384,7 @@ namespace BillingRegister
                     }
                 }
                 else 
-                if (Convert.ToDouble(AccessVersion) < 16)
+                if (Convert.ToDouble(AccessVersion, System.Globalization.CultureInfo.InvariantCulture) < 16)
                 {
                     if (VersionFinder.chkOfficeClickToRunRegKeyExists(Is64BitWindows))
                     {
@@ -436,6 +437,10 @@ namespace BillingRegister
                 int iLineNumber = new System.Diagnostics.StackFrame(0, true).GetFileLineNumber();
                 ErrorInfo infoFrm = new ErrorInfo(ex.HResult, ex.Message, "Class: frmCheckPrerequisites, Method: chkMSAccessInstallation, Line: " + iLineNumber + ".", true);
                 infoFrm.Close();
+                lblMSAccessChecking.Visible = false;
+                lblMSAccessMsg.Visible = true;
+                picMSAccess.Image = Properties.Resources.Cross;
+                picMSAccess.Visible = true;
                 return false;
             }
         }
@@ -567,7 +572,7 @@ namespace BillingRegister
                     foreach (string subkey in registry.GetSubKeyNames())
                     {
                         Microsoft.Win32.RegistryKey rk = registry.OpenSubKey(subkey);
-                        if (rk != null & rk.GetValue("DisplayName") != null)
+                        if (rk != null && rk.GetValue("DisplayName") != null)
                         {
                             if ((rk.GetValue("DisplayName").ToString().ToLower().Contains("kb3191944"))
                                 || (rk.GetValue("DisplayName").ToString().ToLower().Contains("kb4011632")))
@@ -575,7 +580,10 @@ namespace BillingRegister
                                 IsInstalledOfficeUpdate = true;
                             }
                         }
+                        if (rk != null)
+                            rk.Close();
                     }
+                    registry.Close();
                 }
                 else
                 {

@@ -4,12 +4,17 @@
 Usage: download_server.py PORT [LINKS_FILE]
 Listens on 127.0.0.1:PORT and answers GET /LIC/CurrentVersion.php?fname=NAME with the reply
 set for NAME in the links file (download-links.txt beside this file unless one is given), one
-NAME=reply a line, read again on every request; 404 for any other name. It takes the
-absolute-URI requests of a proxy client, so the program reaches it with
-http_proxy=http://127.0.0.1:PORT and keeps its own URLs.
+NAME=reply a line, read again on every request; 404 for any other name. It takes a proxy
+client's CONNECT and answers over TLS inside the tunnel, so the program reaches it with
+http_proxy=http://127.0.0.1:PORT and keeps its own https URLs. Its certificate, made at start
+with openssl for the host the program names, is TMP/br-link-server-PORT/cert.pem; the program
+trusts it once it is in Mono's trust store (cert-sync --user). Plain http gets 403.
 """
 import os
+import ssl
+import subprocess
 import sys
+import tempfile
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
 
@@ -27,7 +32,19 @@ def read_links():
 
 
 class Handler(BaseHTTPRequestHandler):
+    def do_CONNECT(self):
+        print(f'link server: CONNECT {self.path}', flush=True)
+        self.send_response(200)
+        self.end_headers()
+        self.connection = TLS.wrap_socket(self.connection, server_side=True)
+        self.rfile = self.connection.makefile('rb')
+        self.wfile = self.connection.makefile('wb', buffering=0)
+        self.handle_one_request()
+
     def do_GET(self):
+        if not isinstance(self.connection, ssl.SSLSocket):
+            self.send_error(403, 'https only')
+            return
         url = urlsplit(self.path)
         name = parse_qs(url.query).get('fname', [''])[0]
         links = read_links()
@@ -47,6 +64,15 @@ class Handler(BaseHTTPRequestHandler):
 
 
 if __name__ == '__main__':
-    server = HTTPServer(('127.0.0.1', int(sys.argv[1])), Handler)
-    print(f'link server: listening on 127.0.0.1:{server.server_port}', flush=True)
+    port = int(sys.argv[1])
+    folder = os.path.join(tempfile.gettempdir(), f'br-link-server-{port}')
+    os.makedirs(folder, exist_ok=True)
+    cert, key = os.path.join(folder, 'cert.pem'), os.path.join(folder, 'key.pem')
+    subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '2', '-keyout', key, '-out', cert,
+                    '-subj', '/CN=product-downloads.example', '-addext', 'subjectAltName=DNS:product-downloads.example'],
+                   check=True, capture_output=True)
+    TLS = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    TLS.load_cert_chain(cert, key)
+    server = HTTPServer(('127.0.0.1', port), Handler)
+    print(f'link server: listening on 127.0.0.1:{server.server_port}, certificate {cert}', flush=True)
     server.serve_forever()

@@ -10,7 +10,8 @@ namespace BillingRegister.Tests
 {
     /// <summary>
     /// The download buttons against stubs/download_server.py, reached as the program reaches
-    /// it: through a proxy on 127.0.0.1, with the URLs in src/ as they are.
+    /// it: through a proxy on 127.0.0.1, with the URLs in src/ as they are, over TLS with the
+    /// server's certificate in a trust store of the tests' own.
     /// </summary>
     [TestFixture]
     public class DownloadTests : FormTest
@@ -18,6 +19,8 @@ namespace BillingRegister.Tests
         Process server;
         int port;
         readonly string linksFile = Path.Combine(Path.GetTempPath(), "br-tests-links-" + Guid.NewGuid().ToString("N") + ".txt");
+        readonly string config = Path.Combine(Path.GetTempPath(), "br-tests-config-" + Guid.NewGuid().ToString("N"));
+        string cert;
 
         static int FreePort()
         {
@@ -35,7 +38,14 @@ namespace BillingRegister.Tests
             File.WriteAllText(linksFile, string.Empty);
             string script = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", "..", "stubs", "download_server.py"));
             server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port + " \"" + linksFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            StringAssert.Contains("listening", server.StandardOutput.ReadLine());
+            string listening = server.StandardOutput.ReadLine();
+            StringAssert.Contains("listening", listening);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            cert = listening.Substring(listening.IndexOf("certificate ") + "certificate ".Length);
+            Process sync = Process.Start(new ProcessStartInfo("cert-sync", "--user \"" + cert + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            sync.StandardOutput.ReadToEnd();
+            sync.WaitForExit();
+            Assert.AreEqual(0, sync.ExitCode);
         }
 
         [TestFixtureTearDown]
@@ -43,6 +53,9 @@ namespace BillingRegister.Tests
         {
             server.Kill();
             WebRequest.DefaultWebProxy = null;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            Directory.Delete(config, true);
+            Directory.Delete(Path.GetDirectoryName(cert), true);
         }
 
         string Press(string button, bool access32, string linkName, string reply)

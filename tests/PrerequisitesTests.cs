@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using NUnit.Framework;
@@ -124,6 +125,37 @@ namespace BillingRegister.Tests
             Try.WinRAR();
             Open();
             Assert.AreEqual(passes, StaticVariables.boolFrmCheckPrerequisites);
+        }
+
+        [Test]
+        public void ReCheckAfterClickToRunIsRemovedChecksTheUpdate()
+        {
+            Try.Access("16.0", OldBuild);
+            Try.Key("SOFTWARE\\Microsoft\\Office\\ClickToRun");
+            frmCheckPrerequisites form = Open();
+            Assert.IsFalse(Try.Shows(form, "pnlPreRequisiteOffice16U"));
+
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Microsoft\\Office\\ClickToRun");
+            Try.Click(form, "btnRefresh_Click");
+            Assert.IsTrue(Try.Shows(form, "pnlPreRequisiteOffice16U"));
+        }
+
+        [Test]
+        public void AccessVersionReadsAlikeInACommaDecimalCulture()
+        {
+            Try.Access("16.0", NewBuild);
+            Try.WinRAR();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                Open();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.IsTrue(StaticVariables.boolFrmCheckPrerequisites);
         }
 
         [Test]
