@@ -9,7 +9,6 @@ namespace BillingRegister
 {
     public partial class frmCheckAppFilesExistance : Form
     {
-        string errInfo = string.Empty;
         string accessBitVersion = string.Empty;
 
         public frmCheckAppFilesExistance()
@@ -59,7 +58,7 @@ namespace BillingRegister
             VersionFinder objVersionFinder = new VersionFinder();
             // Fills the accessBitVersion field, which the zip download button reads later to
             // choose its link.
-            string strErrInfo = objVersionFinder.GetAccessVersionNumber(ref accessBitVersion, ref versionNumString);
+            objVersionFinder.GetAccessVersionNumber(ref accessBitVersion, ref versionNumString);
 
             strCurrentDir = Application.StartupPath;
 

@@ -33,10 +33,6 @@ namespace BillingRegister
         private string officeBitVersion = string.Empty;
         private bool IsInstalledOfficeIsClickToRun = false;
 
-        string fileIdentifier = string.Empty;
-        string versionfolder = string.Empty;
-        string errInfo = string.Empty;
-
         public frmCheckPrerequisites()
         {
             InitializeComponent();
