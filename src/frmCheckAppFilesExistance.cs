@@ -53,12 +53,12 @@ namespace BillingRegister
             string strCurrentDir = string.Empty;
             string strAppFileName = string.Empty;
             string strAppFilePath = string.Empty;
-            string versionNumString = string.Empty;
+            string accessExecutableFilePath = string.Empty;
 
             VersionFinder objVersionFinder = new VersionFinder();
             // Fills the accessBitVersion field, which the zip download button reads later to
             // choose its link.
-            objVersionFinder.GetAccessVersionNumber(ref accessBitVersion, ref versionNumString);
+            objVersionFinder.GetAccessVersionNumber(ref accessBitVersion, ref accessExecutableFilePath);
 
             strCurrentDir = Application.StartupPath;
 
