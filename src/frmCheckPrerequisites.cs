@@ -516,7 +516,7 @@ namespace BillingRegister
                 // Relies on accessExecutableFilePath, which chkMSAccessInstallation fills earlier
                 // in the same pass. A missing file or an unparsable part throws and ends in false,
                 // which the caller shows as a missing update.
-                string ead_o_version = System.Diagnostics.FileVersionInfo.GetVersionInfo(accessExecutableFilePath).FileVersion;
+                string accessFileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(accessExecutableFilePath).FileVersion;
 
                 bool chkaccessver = false;
                 bool boolcomp = false;
@@ -526,7 +526,7 @@ namespace BillingRegister
                 // part (4266 < 4288), so the registry is searched for the update. 16.0.4288.1000
                 // itself matches every part and counts as new enough.
                 string[] minver = "16.0.4288.1000".Split('.');
-                string[] ver = ead_o_version.Split('.');
+                string[] ver = accessFileVersion.Split('.');
                 // The loop runs over the installed version's parts, so a shorter version is judged
                 // only on the parts it has. "16.0" matches both of its parts and counts as new
                 // enough.
